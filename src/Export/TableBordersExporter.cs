@@ -1,0 +1,31 @@
+using System.Collections;
+namespace DevExpress.Web.ASPxRichEdit.Export
+{
+    using DevExpress.XtraRichEdit.Model;
+
+    public static class TableBordersExporter
+    {
+        public static Hashtable ToHashtable(TableBorders info)
+        {
+
+            return new Hashtable { 
+                { "0", BorderBaseExporter.ToHashtable(info.TopBorder) }, 
+                { "1", BorderBaseExporter.ToHashtable(info.LeftBorder) }, 
+                { "2", BorderBaseExporter.ToHashtable(info.RightBorder) }, 
+                { "3", BorderBaseExporter.ToHashtable(info.BottomBorder) }, 
+                { "4", BorderBaseExporter.ToHashtable(info.InsideHorizontalBorder) }, 
+                { "5", BorderBaseExporter.ToHashtable(info.InsideVerticalBorder) }
+            };
+        }
+
+        public static void FromHashtable(Hashtable source, TableBorders info)
+        {
+            BorderBaseExporter.FromHashtable((Hashtable)source["0"], info.TopBorder);
+            BorderBaseExporter.FromHashtable((Hashtable)source["1"], info.LeftBorder);
+            BorderBaseExporter.FromHashtable((Hashtable)source["2"], info.RightBorder);
+            BorderBaseExporter.FromHashtable((Hashtable)source["3"], info.BottomBorder);
+            BorderBaseExporter.FromHashtable((Hashtable)source["4"], info.InsideHorizontalBorder);
+            BorderBaseExporter.FromHashtable((Hashtable)source["5"], info.InsideVerticalBorder);
+        }
+    }
+}
