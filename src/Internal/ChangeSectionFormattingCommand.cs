@@ -2,13 +2,9 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 	using System;
 	using System.Collections.Generic;
 	using System.Collections;
-	using DevExpress.XtraRichEdit.Commands.Internal;
 	using DevExpress.XtraRichEdit.Model;
-	using DevExpress.XtraRichEdit.Utils;
 	using DevExpress.Office;
 	using DevExpress.Office.Model;
-	using DevExpress.Office.History;
-	using DevExpress.XtraRichEdit.Commands;
 	using DevExpress.XtraRichEdit;
 	#region JSONSectionModifiersTable
 	public class JSONSectionModifiersTable : Dictionary<JSONSectionProperty, JSONModelModifier> {
@@ -109,6 +105,152 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 			}
 		}
 		protected override SectionPropertyModifier<int> CreateModifier(int newValue) {
+			return null;
+		}
+	}
+	#endregion
+	#region SectionPropertiesColumnCountModifier
+	public class SectionPropertiesColumnCountModifier : SectionPropertiesModifier<int> {
+		public SectionPropertiesColumnCountModifier(PieceTable pieceTable) : base(pieceTable) { }
+		public override void ModifySectionCore(Section section, SectionIndex index, object newValue) {
+			section.Columns.BeginUpdate();
+			try {
+				section.Columns.ColumnCount = GetNewValue(newValue);
+			} finally {
+				section.Columns.EndUpdate();
+			}
+		}
+		protected override SectionPropertyModifier<int> CreateModifier(int newValue) {
+			return null;
+		}
+	}
+	#endregion
+	#region SectionPropertiesEqualWidthColumnsModifier
+	public class SectionPropertiesEqualWidthColumnsModifier : SectionPropertiesModifier<bool> {
+		public SectionPropertiesEqualWidthColumnsModifier(PieceTable pieceTable) : base(pieceTable) { }
+		public override void ModifySectionCore(Section section, SectionIndex index, object newValue) {
+			section.Columns.BeginUpdate();
+			try {
+				section.Columns.EqualWidthColumns = GetNewValue(newValue);
+			} finally {
+				section.Columns.EndUpdate();
+			}
+		}
+		protected override SectionPropertyModifier<bool> CreateModifier(bool newValue) {
+			return null;
+		}
+	}
+	#endregion
+	#region SectionPropertiesSpaceModifier
+	public class SectionPropertiesSpaceModifier : SectionPropertiesModifier<int> {
+		public SectionPropertiesSpaceModifier(PieceTable pieceTable) : base(pieceTable) { }
+		public override void ModifySectionCore(Section section, SectionIndex index, object newValue) {
+			section.Columns.BeginUpdate();
+			try {
+				section.Columns.Space = UnitConverter.TwipsToModelUnits(GetNewValue(newValue));
+			} finally {
+				section.Columns.EndUpdate();
+			}
+		}
+		protected override SectionPropertyModifier<int> CreateModifier(int newValue) {
+			return null;
+		}
+	}
+	#endregion
+	#region SectionPropertiesMarginLeftModifier
+	public class SectionPropertiesMarginLeftModifier : SectionPropertiesModifier<int> {
+		public SectionPropertiesMarginLeftModifier(PieceTable pieceTable) : base(pieceTable) { }
+		public override void ModifySectionCore(Section section, SectionIndex index, object newValue) {
+			section.Margins.BeginUpdate();
+			try {
+				section.Margins.Left = UnitConverter.TwipsToModelUnits(GetNewValue(newValue));
+			} finally {
+				section.Margins.EndUpdate();
+			}
+		}
+		protected override SectionPropertyModifier<int> CreateModifier(int newValue) {
+			return null;
+		}
+	}
+	#endregion
+	#region SectionPropertiesMarginRightModifier
+	public class SectionPropertiesMarginRightModifier : SectionPropertiesModifier<int> {
+		public SectionPropertiesMarginRightModifier(PieceTable pieceTable) : base(pieceTable) { }
+		public override void ModifySectionCore(Section section, SectionIndex index, object newValue) {
+			section.Margins.BeginUpdate();
+			try {
+				section.Margins.Right = UnitConverter.TwipsToModelUnits(GetNewValue(newValue));
+			} finally {
+				section.Margins.EndUpdate();
+			}
+		}
+		protected override SectionPropertyModifier<int> CreateModifier(int newValue) {
+			return null;
+		}
+	}
+	#endregion
+	#region SectionPropertiesMarginTopModifier
+	public class SectionPropertiesMarginTopModifier : SectionPropertiesModifier<int> {
+		public SectionPropertiesMarginTopModifier(PieceTable pieceTable) : base(pieceTable) { }
+		public override void ModifySectionCore(Section section, SectionIndex index, object newValue) {
+			section.Margins.BeginUpdate();
+			try {
+				section.Margins.Top = UnitConverter.TwipsToModelUnits(GetNewValue(newValue));
+			} finally {
+				section.Margins.EndUpdate();
+			}
+		}
+		protected override SectionPropertyModifier<int> CreateModifier(int newValue) {
+			return null;
+		}
+	}
+	#endregion
+	#region SectionPropertiesPageHeightModifier
+	public class SectionPropertiesPageHeightModifier : SectionPropertiesModifier<int> {
+		public SectionPropertiesPageHeightModifier(PieceTable pieceTable) : base(pieceTable) { }
+		public override void ModifySectionCore(Section section, SectionIndex index, object newValue) {
+			section.Page.BeginUpdate();
+			try {
+				section.Page.Height = UnitConverter.TwipsToModelUnits(GetNewValue(newValue));
+			} finally {
+				section.Page.EndUpdate();
+			}
+		}
+		protected override SectionPropertyModifier<int> CreateModifier(int newValue) {
+			return null;
+		}
+	}
+	#endregion
+	#region SectionPropertiesPageWidthModifier
+	public class SectionPropertiesPageWidthModifier : SectionPropertiesModifier<int> {
+		public SectionPropertiesPageWidthModifier(PieceTable pieceTable) : base(pieceTable) { }
+		public override void ModifySectionCore(Section section, SectionIndex index, object newValue) {
+			section.Page.BeginUpdate();
+			try {
+				section.Page.Width = UnitConverter.TwipsToModelUnits(GetNewValue(newValue));
+			} finally {
+				section.Page.EndUpdate();
+			}
+		}
+		protected override SectionPropertyModifier<int> CreateModifier(int newValue) {
+			return null;
+		}
+	}
+	#endregion
+	#region SectionPropertiesColumnsInfoModifier
+	public class SectionPropertiesColumnsInfoModifier : SectionPropertiesModifier<ArrayList> {
+		public SectionPropertiesColumnsInfoModifier(PieceTable pieceTable) : base(pieceTable) { }
+		public override void ModifySectionCore(Section section, SectionIndex index, object newValue) {
+			section.Columns.BeginUpdate();
+			try {
+				section.Columns.Columns.Clear();
+				foreach (ArrayList column in GetNewValue(newValue))
+					section.Columns.Columns.Add(new ColumnInfo { Width = UnitConverter.TwipsToModelUnits((int)column[0]), Space = UnitConverter.TwipsToModelUnits((int)column[1]) });
+			} finally {
+				section.Columns.EndUpdate();
+			}
+		}
+		protected override SectionPropertyModifier<ArrayList> CreateModifier(ArrayList newValue) {
 			return null;
 		}
 	}

@@ -222,4 +222,22 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 		}
 	}
 	#endregion
+	#region RunCharacterPropertiesUseValueModifier
+	public class RunCharacterPropertiesUseValueModifier : RunPropertyModifier<CharacterFormattingOptions.Mask> {
+		bool useValue;
+		public RunCharacterPropertiesUseValueModifier(CharacterFormattingOptions.Mask mask, bool useValue)
+			: base(mask) {
+			this.useValue = useValue;
+		}
+		public override void ModifyTextRun(TextRunBase run, RunIndex runIndex) {
+			run.CharacterProperties.Info.UseValue = GetNewMask(run.CharacterProperties.Info.UseValue);
+		}
+		CharacterFormattingOptions.Mask GetNewMask(CharacterFormattingOptions.Mask oldMask) {
+			if (useValue)
+				return oldMask | NewValue;
+			else
+				return oldMask & ~NewValue;
+		}
+	}
+	#endregion
 }

@@ -2,24 +2,10 @@ using System;
 using System.Collections;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.Model;
-using DevExpress.XtraRichEdit.Import;
 using DevExpress.Office;
-using DevExpress.XtraRichEdit.ExportSources;
 using DevExpress.Web.ASPxRichEdit.Export;
-using DevExpress.Web.ASPxRichEdit.Import;
-using DevExpress.Web.ASPxRichEdit.InfoGetter;
-using DevExpress.Office.Utils;
-using DevExpress.XtraPrinting;
-using DevExpress.Printing.Native;
-using DevExpress.Web.ASPxRichEdit.Fields;
-using DevExpress.Office.History;
-using DevExpress.XtraRichEdit.Fields;
 using DevExpress.Web;
 using DevExpress.XtraRichEdit.Internal;
-using DevExpress.XtraRichEdit.Layout;
-using DevExpress.Services;
-using DevExpress.Web.ASPxRichEdit.LayoutExport;
-using DevExpress.Web.ASPxRichEdit.Commands;
 namespace DevExpress.Web.ASPxRichEdit.Internal {
 	#region DocumentCommands
 	#region WebRichEditCommandBase

@@ -7,8 +7,6 @@
  */
 using System;
 using System.Collections;
-using DevExpress.Office.Utils;
-using DevExpress.Office.Kernel;
 using DevExpress.Web.ASPxRichEdit.Export;
 using DevExpress.XtraRichEdit.Model;
 namespace DevExpress.Web.ASPxRichEdit.Internal {
@@ -120,6 +118,33 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 				numberingListStyles.Add(element);
 			}
 			result.Add("numberingListStyles", numberingListStyles.ToHashtableCollection());
+		}
+		public override CommandType Type { get { return CommandType.Styles; } }
+		protected override bool CanHaveFontInfoCache { get { return false; } }
+	}
+	public class TableStylesCommand : WebRichEditServerResponseCommandBase {
+		protected override void FillHashtable(Hashtable result) {
+			WebTableStyleCollection tableStyles = new WebTableStyleCollection();
+			CharacterFormattingBaseExporter characterExporter = new CharacterFormattingBaseExporter(WorkSession.FontInfoCache);
+			ParagraphFormattingBaseExporter paragraphExporter = new ParagraphFormattingBaseExporter();
+			TablePropertiesExporter tablePropertiesExporter = new TablePropertiesExporter();
+			TableRowPropertiesExporter tableRowPropertiesExporter = new TableRowPropertiesExporter();
+			TableCellPropertiesExporter tableCellPropertiesExporter = new TableCellPropertiesExporter();
+			foreach (TableStyle tableStyle in DocumentModel.TableStyles) {
+				WebTableStyle element = new WebTableStyle(tableStyle);
+				tableStyles.Add(element);
+				characterExporter.RegisterItem(element.CharacterPropertiesCacheIndex, tableStyle.CharacterProperties.Info);
+				paragraphExporter.RegisterItem(element.ParagraphPropertiesCacheIndex, tableStyle.ParagraphProperties.Info);
+				tablePropertiesExporter.RegisterItem(element.TablePropertiesCacheIndex, tableStyle.TableProperties);
+				tableRowPropertiesExporter.RegisterItem(element.TableRowPropertiesCacheIndex, tableStyle.TableRowProperties);
+				tableCellPropertiesExporter.RegisterItem(element.TableCellPropertiesCacheIndex, tableStyle.TableCellProperties);
+			}
+			result.Add("tableStyles", tableStyles.ToHashtableCollection());
+			result.Add("characterPropertiesCache", characterExporter.Cache);
+			result.Add("paragraphPropertiesCache", paragraphExporter.Cache);
+			result.Add("tablePropertiesCache", tablePropertiesExporter.Cache);
+			result.Add("tableRowPropertiesCache", tableRowPropertiesExporter.Cache);
+			result.Add("tableCellPropertiesCache", tableCellPropertiesExporter.Cache);
 		}
 		public override CommandType Type { get { return CommandType.Styles; } }
 		protected override bool CanHaveFontInfoCache { get { return false; } }
