@@ -37,6 +37,103 @@ namespace RichEdit.Tests {
 			return (string)((Hashtable)((ArrayList)result["chunks"])[0])["text"];
 		}
 
+		string NewSession(string text) {
+			File.WriteAllText(Path.Combine(workDirectory, "doc.txt"), text);
+			return (string)Open("doc.txt")["sid"];
+		}
+		DocumentModel Model(string sid) {
+			return RichEditWorkSession.Find(sid).RichEdit.Model.DocumentModel;
+		}
+		static string Change(CommandType type, int incId, int editIncId, object property, string state) {
+			return Command(type, incId, editIncId, "{\"property\":" + Convert.ToInt32(property) + ",\"state\":[" + state + "]}");
+		}
+
+		[Fact]
+		public void ChangeCharacterPropertiesSplitsTheRunAndSetsTheValueWithItsUseFlag() {
+			string sid = NewSession("Hello world");
+			Run(sid, Change(CommandType.ChangeCharacterProperties, 2, 1, JSONCharacterFormattingProperty.FontBold, "[6,5,true]"));
+			var runs = Model(sid).MainPieceTable.Paragraphs[0].Runs;
+			Assert.Equal(new[] { "Hello ", "world", "\r" }, runs.ConvertAll(r => r.Text));
+			Assert.False(runs[0].CharacterProperties.Info.FontBold);
+			Assert.True(runs[1].CharacterProperties.Info.FontBold);
+			Assert.Equal(CharacterFormattingOptions.Mask.UseFontBold, runs[1].CharacterProperties.Info.UseValue);
+			Run(sid, Change(CommandType.ChangeCharacterProperties, 3, 2, JSONCharacterFormattingProperty.FontBold, "[6,5,false,false]"));
+			Assert.False(runs[1].CharacterProperties.Info.FontBold);
+			Assert.Equal(CharacterFormattingOptions.Mask.UseNone, runs[1].CharacterProperties.Info.UseValue);
+		}
+		[Fact]
+		public void AChangeWhoseEditIncIdIsNotAboveTheLastExecutedChangesNothing() {
+			string sid = NewSession("Hello");
+			Run(sid, Change(CommandType.ChangeCharacterProperties, 2, 5, JSONCharacterFormattingProperty.FontItalic, "[0,5,true]"),
+				Change(CommandType.ChangeCharacterProperties, 3, 5, JSONCharacterFormattingProperty.FontBold, "[0,5,true]"));
+			Run(sid, Change(CommandType.ChangeCharacterProperties, 4, 4, JSONCharacterFormattingProperty.FontSize, "[0,5,20]"));
+			CharacterFormattingBase info = Model(sid).MainPieceTable.Paragraphs[0].Runs[0].CharacterProperties.Info;
+			Assert.True(info.FontItalic);
+			Assert.False(info.FontBold);
+			Assert.Equal(24, info.DoubleFontSize);
+		}
+		[Fact]
+		public void ChangeParagraphPropertiesSetsAlignmentAndBorderOfTheParagraphsInTheRange() {
+			string sid = NewSession("One\nTwo\nThree");
+			string border = "{\"0\":1,\"1\":-16777216,\"2\":10,\"3\":0,\"4\":false,\"5\":true}";
+			Run(sid, Change(CommandType.ChangeParagraphProperties, 2, 1, JSONParagraphFormattingProperty.Alignment, "[5,0,2]"),
+				Change(CommandType.ChangeParagraphProperties, 3, 2, JSONParagraphFormattingProperty.TopBorder, "[0,5," + border + "]"));
+			var paragraphs = Model(sid).MainPieceTable.Paragraphs;
+			Assert.Equal(ParagraphAlignment.Left, paragraphs[0].Alignment);
+			Assert.Equal(ParagraphAlignment.Center, paragraphs[1].Alignment);
+			Assert.Equal(ParagraphFormattingOptions.Mask.UseAlignment | ParagraphFormattingOptions.Mask.UseTopBorder, paragraphs[1].ParagraphProperties.Info.UseValue);
+			Assert.Equal(BorderLineStyle.Single, paragraphs[0].TopBorder.Style);
+			Assert.True(paragraphs[1].TopBorder.Shadow);
+			Assert.Equal(BorderLineStyle.None, paragraphs[2].TopBorder.Style);
+		}
+		[Fact]
+		public void ChangeSectionPropertiesTurnsThePageAndSetsAMarginInTwips() {
+			string sid = NewSession("Text");
+			Run(sid, Change(CommandType.ChangeSectionProperties, 2, 1, JSONSectionProperty.Landscape, "[0,1,true]"),
+				Change(CommandType.ChangeSectionProperties, 3, 2, JSONSectionProperty.MarginBottom, "[0,1,720]"));
+			Section section = Model(sid).Sections[0];
+			Assert.True(section.Page.Landscape);
+			Assert.Equal(3300, section.Page.Width);
+			Assert.Equal(150, section.Margins.Bottom);
+			Hashtable properties = (Hashtable)Result(Run(sid, Command(CommandType.Sections, 4, 0, "{}")), 0)["sectionPropertiesCache"];
+			Assert.Equal(720, ((Hashtable)properties["0"])["3"]);
+		}
+		[Fact]
+		public void ApplyStyleCommandsSetTheStyleIndexOfRunsAndParagraphs() {
+			string sid = NewSession("Plain text\nSecond");
+			DocumentModel model = Model(sid);
+			model.CharacterStyles.Add(new CharacterStyle(model, "Strong"));
+			model.ParagraphStyles.Add(new ParagraphStyle(model, "Heading 1"));
+			Run(sid, Command(CommandType.ApplyCharacterStyle, 2, 1, "{\"state\":[[6,4,\"Strong\"]]}"),
+				Command(CommandType.ApplyParagraphStyle, 3, 2, "{\"state\":[[12,1,\"Heading 1\"]]}"));
+			var paragraphs = model.MainPieceTable.Paragraphs;
+			Assert.Equal(new[] { 0, 1, 0 }, paragraphs[0].Runs.ConvertAll(r => r.CharacterStyleIndex));
+			Assert.Equal(0, paragraphs[0].ParagraphStyleIndex);
+			Assert.Equal(1, paragraphs[1].ParagraphStyleIndex);
+		}
+		[Fact]
+		public void SectionsAndStylesAnswerTheirCollectionsWithPropertyCachesInIncIdOrder() {
+			string sid = NewSession("One\nTwo");
+			Hashtable answer = Run(sid, Command(CommandType.Styles, 7, 0, "{}"), Command(CommandType.Sections, 3, 0, "{}"));
+			Hashtable sections = Result(answer, 0);
+			Assert.Equal((int)CommandType.Sections, sections["type"]);
+			Hashtable section = (Hashtable)((ArrayList)sections["sections"])[0];
+			Assert.Equal(0, section["logPosition"]);
+			Assert.Equal(7, section["endLogPosition"]);
+			Assert.True(((Hashtable)sections["sectionPropertiesCache"]).ContainsKey(section["sectionPropertiesCacheIndex"].ToString()));
+			Hashtable styles = Result(answer, 1);
+			foreach (string kind in new[] { "characterStyles", "paragraphStyles", "tableStyles", "tableCellStyles", "numberingListStyles" }) {
+				Hashtable style = (Hashtable)((ArrayList)((Hashtable)styles[kind])[kind])[0];
+				Assert.Equal(true, style["isDefault"]);
+			}
+			Hashtable paragraphStyles = (Hashtable)styles["paragraphStyles"];
+			Hashtable normal = (Hashtable)((ArrayList)paragraphStyles["paragraphStyles"])[0];
+			Assert.Equal("Normal", normal["name"]);
+			Hashtable cached = (Hashtable)((Hashtable)paragraphStyles["paragraphPropertiesCache"])[normal["paragraphPropertiesCacheIndex"].ToString()];
+			Assert.Equal(true, cached["17"]);
+			Assert.True(((Hashtable)((Hashtable)styles["tableStyles"])["tableRowPropertiesCache"]).Count == 1);
+		}
+
 		[Fact]
 		public void NewDocumentAnswersASessionWithAnEmptyDocument() {
 			Hashtable answer = Run(null, Command(CommandType.NewDocument, 1, 0, "{}"));

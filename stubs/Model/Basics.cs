@@ -53,9 +53,13 @@ namespace DevExpress.XtraRichEdit.Model {
 			if (obj == null || obj.GetType() != GetType())
 				return false;
 			foreach (PropertyInfo property in GetType().GetProperties())
-				if (property.CanWrite && !Equals(property.GetValue(this), property.GetValue(obj)))
+				if (property.CanWrite && !ValueEquals(property.GetValue(this), property.GetValue(obj)))
 					return false;
 			return true;
+		}
+		/// Colors are equal when their ARGB values are.
+		static bool ValueEquals(object a, object b) {
+			return a is System.Drawing.Color ? ((System.Drawing.Color)a).ToArgb() == ((System.Drawing.Color)b).ToArgb() : Equals(a, b);
 		}
 		public override int GetHashCode() { return GetType().GetHashCode(); }
 		public T Clone<T>() where T : ModelValue { return (T)MemberwiseClone(); }
