@@ -1,9 +1,6 @@
 using DevExpress.Web.ASPxRichEdit.Internal;
-using DevExpress.XtraRichEdit.Commands;
 using DevExpress.XtraRichEdit.Internal;
 using DevExpress.XtraRichEdit.Model;
-using DevExpress.XtraRichEdit.Options;
-using DevExpress.XtraRichEdit.Services;
 using System.Collections.Generic;
 using System.Drawing.Design;
 using System.Web.UI;

@@ -5,7 +5,6 @@
  * so every field stays null until assigned from outside it.
  */
 using System.Web.UI;
-using DevExpress.Office.Layout;
 using DevExpress.Web;
 
 public class PageSetupDialog {

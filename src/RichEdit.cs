@@ -5,18 +5,15 @@ using DevExpress.Web;
 using DevExpress.XtraRichEdit.Export.Html;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.Model;
-using DevExpress.XtraRichEdit.API.Native.Implementation;
 using DevExpress.Web.ASPxRichEdit.Localization;
 using DevExpress.XtraRichEdit.Localization;
 using DevExpress.XtraRichEdit.Internal;
 using DevExpress.Web.ASPxRichEdit.Internal;
-using DevExpress.XtraPrinting.Preview;
 using DevExpress.Web.ASPxRichEdit.Export;
 using DevExpress.Office;
 using System.Drawing;
 using System.Web.UI;
 using System.Drawing.Printing;
-using DevExpress.XtraRichEdit.Controls;
 
 namespace DevExpress.Web.ASPxRichEdit {
     #region RERFontSuperscriptCommand (class)

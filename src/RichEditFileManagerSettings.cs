@@ -70,3 +70,39 @@ namespace DevExpress.Web.ASPxRichEdit {
         }
     }
 }
+namespace DevExpress.Web.ASPxRichEdit {
+    public class RichEditFileManagerCommonSettings : FileManagerSettings {
+        public RichEditFileManagerCommonSettings(IPropertiesOwner owner)
+            : base(owner) {
+        }
+    }
+    /// <summary>
+    /// Allows the document types the save form offers unless the page sets others.
+    /// </summary>
+    public class RichEditDocumentSelectorCommonSettings : RichEditFileManagerCommonSettings {
+        public RichEditDocumentSelectorCommonSettings(IPropertiesOwner owner)
+            : base(owner) {
+            AllowedFileExtensions = new string[] { ".docx", ".doc", ".rtf", ".txt", ".html", ".mht", ".odt", ".xml", ".epub" };
+        }
+    }
+    public class RichEditFileManagerEditingSettings : FileManagerSettingsEditing {
+        public RichEditFileManagerEditingSettings(IPropertiesOwner owner)
+            : base(owner) {
+        }
+    }
+    public class RichEditFileManagerFoldersSettings : FileManagerSettingsFolders {
+        public RichEditFileManagerFoldersSettings(IPropertiesOwner owner)
+            : base(owner) {
+        }
+    }
+    public class RichEditFileManagerToolbarSettings : FileManagerSettingsToolbar {
+        public RichEditFileManagerToolbarSettings(IPropertiesOwner owner)
+            : base(owner) {
+        }
+    }
+    public class RichEditFileManagerUploadSettings : FileManagerSettingsUpload {
+        public RichEditFileManagerUploadSettings(IPropertiesOwner owner)
+            : base(owner) {
+        }
+    }
+}

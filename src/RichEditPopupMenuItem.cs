@@ -5,7 +5,6 @@
  * GetVisible and SetVisible. ToString returns Text.
  */
 using DevExpress.Web;
-using DevExpress.Utils.Serializing;
 using System.Drawing.Design;
 
 namespace DevExpress.Web.ASPxRichEdit {

@@ -6,15 +6,11 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using DevExpress.Internal;
-using DevExpress.Office.Utils;
 using DevExpress.Office.Localization;
 using DevExpress.Web.ASPxRichEdit.Internal;
 using DevExpress.Web.ASPxRichEdit.Localization;
 
 using DevExpress.XtraRichEdit;
-using DevExpress.Web.ASPxRichEdit.Server.Dialogs;
-using DevExpress.Web.ASPxRichEdit.Server;
 
 namespace DevExpress.Web.ASPxRichEdit.Forms {
 	[System.CLSCompliant(false)]

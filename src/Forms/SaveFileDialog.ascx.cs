@@ -11,7 +11,6 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
 	using DevExpress.Web.Internal;
 	using DevExpress.Web.ASPxRichEdit.Localization;
 	using DevExpress.Web.ASPxRichEdit.Internal;
-	using DevExpress.Office.Utils;
 	#endregion
 	[System.CLSCompliant(false)]
 	public partial class SaveFileDialog : DevExpress.Web.ASPxRichEdit.Internal.RichEditDialogUserControl {	

@@ -7,7 +7,6 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
     /// <remarks>
     /// Auto-generated class.
     /// </remarks>
-    [System.CLSCompliant(false)]
     public partial class SaveFileDialog {
         
         /// <summary>

@@ -63,9 +63,9 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
 			 this.__BuildControl__control5(__ctrl.FolderContainer);
 			 this.__BuildControl__control6(__ctrl.File);
 		}
-		private DevExpress.Web.ASPxRichEdit.Forms.RichEditFolderManager __BuildControlFileManager() {
-			DevExpress.Web.ASPxRichEdit.Forms.RichEditFolderManager __ctrl;
-			__ctrl = new DevExpress.Web.ASPxRichEdit.Forms.RichEditFolderManager();
+		private DevExpress.Web.ASPxRichEdit.RichEditFolderManager __BuildControlFileManager() {
+			DevExpress.Web.ASPxRichEdit.RichEditFolderManager __ctrl;
+			__ctrl = new DevExpress.Web.ASPxRichEdit.RichEditFolderManager();
 			this.FileManager = __ctrl;
 			__ctrl.ApplyStyleSheetSkin(Page);
 			((ASPxWebControl)(__ctrl)).ApplyStyleSheetThemeInternal();			
@@ -119,7 +119,7 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
 			__ctrl.ApplyStyleSheetSkin(Page);
 			__ctrl.ID = "PanelContent1";
 			System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
-			DevExpress.Web.ASPxRichEdit.Forms.RichEditFolderManager __ctrl13 = this.__BuildControlFileManager();
+			DevExpress.Web.ASPxRichEdit.RichEditFolderManager __ctrl13 = this.__BuildControlFileManager();
 			__parser.AddParsedSubObject(__ctrl13);
 			ASPxButton __ctrl14 = this.__BuildControlSelectButton();
 			__parser.AddParsedSubObject(__ctrl14);
