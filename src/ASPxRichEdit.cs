@@ -6,6 +6,7 @@
  */
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Web.UI;
@@ -33,6 +34,15 @@ namespace DevExpress.Web.ASPxRichEdit {
 		readonly RichEditEditorsStyles stylesEditors;
 		readonly RichEditFileManagerStyles stylesFileManager;
 		readonly RichEditStatusBarStyles stylesStatusBar;
+		const string DialogFormsPath = "~/RichEditForms/";
+		static readonly Dictionary<string, ASPxRichEditStringId> dialogTitles = new Dictionary<string, ASPxRichEditStringId> {
+			{ "OpenFileDialog", ASPxRichEditStringId.OpenFileTitle },
+			{ "SaveFileDialog", ASPxRichEditStringId.SaveAsFileTitle },
+			{ "InsertImageDialog", ASPxRichEditStringId.InsertImageTitle },
+			{ "PageSetupDialog", ASPxRichEditStringId.PageSetupTitle },
+			{ "ParagraphDialog", ASPxRichEditStringId.ParagraphTitle }
+		};
+		RichEditDialogControl dialogPopup;
 		string callbackArgument;
 		public ASPxRichEdit() {
 			settings = new ASPxRichEditSettings(this);
@@ -152,7 +162,7 @@ namespace DevExpress.Web.ASPxRichEdit {
 			RichEditInputTarget inputTarget = new RichEditInputTarget();
 			inputTarget.ID = "InputTarget";
 			Controls.Add(inputTarget);
-			RichEditDialogControl dialogPopup = new RichEditDialogControl(this);
+			dialogPopup = new RichEditDialogControl(this);
 			dialogPopup.GetStyles().CopyFrom(StylesDialogForm);
 			Controls.Add(dialogPopup);
 		}
@@ -189,11 +199,61 @@ namespace DevExpress.Web.ASPxRichEdit {
 			if (events.Count > 0)
 				writer.AddAttribute("data-client-side-events", CommandManager.ToJSON(events));
 		}
+		/// A post that names a dialog form (the image upload) loads that form, which takes the post.
+		protected override void OnLoad(EventArgs e) {
+			base.OnLoad(e);
+			string dialog = Page.Request.Form[UniqueID + "$Dialog"];
+			if (!string.IsNullOrEmpty(dialog))
+				LoadDialogForm(dialog);
+		}
+		/// Loads the named form from the forms folder into the dialog popup, titled with its title.
+		Control LoadDialogForm(string name) {
+			ASPxRichEditStringId title;
+			if (!dialogTitles.TryGetValue(name, out title))
+				throw new ArgumentException("Unknown dialog: " + name);
+			EnsureChildControls();
+			Control form = Page.LoadControl(DialogFormsPath + name + ".ascx");
+			form.ID = name;
+			PopupControlContentControl content = new PopupControlContentControl();
+			content.Controls.Add(form);
+			dialogPopup.HeaderText = ASPxRichEditLocalizer.GetString(title);
+			dialogPopup.ContentCollection.Add(content);
+			return form;
+		}
+		static T FindControl<T>(Control parent) where T : Control {
+			foreach (Control child in parent.Controls) {
+				T found = child as T ?? FindControl<T>(child);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
 		protected override void RaiseCallbackEvent(string eventArgument) {
 			callbackArgument = eventArgument;
 		}
+		/// A callback naming a dialog answers the form's HTML, or its file manager's answer to the
+		/// command it carries; any other callback is a commands callback.
 		protected override object GetCallbackResult() {
-			return new CommandManager(GetWorkDirectory()).ProcessCallback(callbackArgument);
+			Hashtable request = (Hashtable)CommandManager.FromJSON(callbackArgument);
+			string dialog = request["dialog"] as string;
+			if (dialog == null)
+				return new CommandManager(GetWorkDirectory()).ProcessCallback(callbackArgument);
+			Control form = LoadDialogForm(dialog);
+			string command = request["fileManager"] as string;
+			if (command != null) {
+				RichEditFileManager fileManager = FindControl<RichEditFileManager>(form);
+				if (fileManager != null) {
+					fileManager.IsRichEditCallback = true;
+					return fileManager.GetCallbackResult(command);
+				}
+				RichEditFolderManager folderManager = FindControl<RichEditFolderManager>(form);
+				folderManager.IsRichEditCallback = true;
+				return folderManager.GetCallbackResult(command);
+			}
+			using (StringWriter writer = new StringWriter()) {
+				dialogPopup.RenderControl(new HtmlTextWriter(writer));
+				return writer.ToString();
+			}
 		}
 	}
 }

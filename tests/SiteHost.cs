@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Text;
+using DevExpress.Office.Model;
 using System.Web;
 using System.Web.Hosting;
 
@@ -13,7 +15,46 @@ namespace RichEdit.Tests {
 				return writer.ToString();
 			}
 		}
+		/// Posts a multipart form of the fields and one file.
+		public string Post(string page, string[] fields, string fileField, string fileName, byte[] file) {
+			string boundary = "----boundary" + Guid.NewGuid().ToString("N");
+			MemoryStream body = new MemoryStream();
+			StringBuilder head = new StringBuilder();
+			for (int i = 0; i < fields.Length; i += 2)
+				head.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + fields[i] + "\"\r\n\r\n" + fields[i + 1] + "\r\n");
+			head.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + fileField + "\"; filename=\"" + fileName + "\"\r\nContent-Type: application/octet-stream\r\n\r\n");
+			byte[] bytes = Encoding.UTF8.GetBytes(head.ToString());
+			body.Write(bytes, 0, bytes.Length);
+			body.Write(file, 0, file.Length);
+			bytes = Encoding.UTF8.GetBytes("\r\n--" + boundary + "--\r\n");
+			body.Write(bytes, 0, bytes.Length);
+			using (StringWriter writer = new StringWriter()) {
+				HttpRuntime.ProcessRequest(new PostRequest(page, body.ToArray(), "multipart/form-data; boundary=" + boundary, writer));
+				return writer.ToString();
+			}
+		}
+		public byte[] GetCachedImage(int id) {
+			return new PersistentImageCache(null).GetImage(id);
+		}
 		public override object InitializeLifetimeService() { return null; }
+	}
+	class PostRequest : SimpleWorkerRequest {
+		readonly byte[] body;
+		readonly string contentType;
+		public PostRequest(string page, byte[] body, string contentType, TextWriter output) : base(page, "", output) {
+			this.body = body;
+			this.contentType = contentType;
+		}
+		public override string GetHttpVerbName() { return "POST"; }
+		public override string GetKnownRequestHeader(int index) {
+			if (index == HeaderContentType)
+				return contentType;
+			if (index == HeaderContentLength)
+				return body.Length.ToString();
+			return base.GetKnownRequestHeader(index);
+		}
+		public override byte[] GetPreloadedEntityBody() { return body; }
+		public override bool IsEntireEntityBodyIsPreloaded() { return true; }
 	}
 	/// A copy of the example site, hosted in-process, with the editor's UniqueID on its page.
 	public class Site : IDisposable {
