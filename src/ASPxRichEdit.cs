@@ -2,14 +2,19 @@
  * The editor control. It renders a ribbon (the tabs the page gives, or the default File and Home
  * tabs), its popup menu, the editing view, the measuring container, the input target and the
  * dialog popup, and answers its browser client's callbacks: a commands callback goes to a
- * CommandManager working in the editor's work directory.
+ * CommandManager working in the editor's work directory, a dialog callback loads a dialog form.
+ * Requests naming a work session download or print its document.
  */
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Web;
 using System.Web.UI;
+using DevExpress.XtraRichEdit.Export.Html;
+using DevExpress.XtraRichEdit.Internal;
+using DevExpress.XtraRichEdit.Model;
 using DevExpress.Office.Model;
 using DevExpress.Web.ASPxRichEdit.Internal;
 using DevExpress.Web.ASPxRichEdit.Localization;
@@ -199,12 +204,39 @@ namespace DevExpress.Web.ASPxRichEdit {
 			if (events.Count > 0)
 				writer.AddAttribute("data-client-side-events", CommandManager.ToJSON(events));
 		}
-		/// A post that names a dialog form (the image upload) loads that form, which takes the post.
+		/// A post that names a dialog form (the image upload) loads that form, which takes the post. A
+		/// request that names a work session answers its document: as a download in the type it
+		/// names, or as HTML to print.
 		protected override void OnLoad(EventArgs e) {
 			base.OnLoad(e);
 			string dialog = Page.Request.Form[UniqueID + "$Dialog"];
 			if (!string.IsNullOrEmpty(dialog))
 				LoadDialogForm(dialog);
+			string sid = Page.Request.QueryString[UniqueID + "$Session"];
+			if (!string.IsNullOrEmpty(sid))
+				SendDocument(RichEditWorkSession.Find(sid), Page.Request.QueryString[UniqueID + "$Download"]);
+		}
+		void SendDocument(RichEditWorkSession session, string downloadType) {
+			if (session == null)
+				throw new ArgumentException("Unknown work session.");
+			DocumentModel documentModel = session.RichEdit.Model.DocumentModel;
+			HttpResponse response = Page.Response;
+			response.Clear();
+			if (string.IsNullOrEmpty(downloadType)) {
+				response.ContentType = "text/html";
+				response.Write(new HtmlExporter(documentModel).Export());
+			}
+			else {
+				string currentFileName = documentModel.DocumentSaveOptions.CurrentFileName;
+				string name = string.IsNullOrEmpty(currentFileName) ? "Document" : Path.GetFileNameWithoutExtension(currentFileName);
+				using (MemoryStream stream = new MemoryStream()) {
+					session.RichEdit.SaveDocument(stream, InternalRichEditDocumentServer.GetDocumentFormat(downloadType));
+					response.ContentType = "application/octet-stream";
+					response.AddHeader("Content-Disposition", "attachment; filename=\"" + name + downloadType + "\"");
+					response.BinaryWrite(stream.ToArray());
+				}
+			}
+			response.End();
 		}
 		/// Loads the named form from the forms folder into the dialog popup, titled with its title.
 		Control LoadDialogForm(string name) {

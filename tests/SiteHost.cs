@@ -15,6 +15,14 @@ namespace RichEdit.Tests {
 				return writer.ToString();
 			}
 		}
+		/// The answer's headers, one "Name: value" a line, a blank line, then the body.
+		public string GetWithHeaders(string page, string query) {
+			using (StringWriter writer = new StringWriter()) {
+				HeaderRecordingRequest request = new HeaderRecordingRequest(page, query, writer);
+				HttpRuntime.ProcessRequest(request);
+				return request.Headers + "\n" + writer;
+			}
+		}
 		/// Posts a multipart form of the fields and one file.
 		public string Post(string page, string[] fields, string fileField, string fileName, byte[] file) {
 			string boundary = "----boundary" + Guid.NewGuid().ToString("N");
@@ -37,6 +45,12 @@ namespace RichEdit.Tests {
 			return new PersistentImageCache(null).GetImage(id);
 		}
 		public override object InitializeLifetimeService() { return null; }
+	}
+	class HeaderRecordingRequest : SimpleWorkerRequest {
+		public HeaderRecordingRequest(string page, string query, TextWriter output) : base(page, query, output) { }
+		public StringBuilder Headers { get; } = new StringBuilder();
+		public override void SendKnownResponseHeader(int index, string value) { Headers.Append(GetKnownResponseHeaderName(index) + ": " + value + "\n"); }
+		public override void SendUnknownResponseHeader(string name, string value) { Headers.Append(name + ": " + value + "\n"); }
 	}
 	class PostRequest : SimpleWorkerRequest {
 		readonly byte[] body;

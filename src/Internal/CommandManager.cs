@@ -25,7 +25,8 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 		ChangeParagraphProperties = 8,
 		ChangeSectionProperties = 9,
 		ApplyCharacterStyle = 10,
-		ApplyParagraphStyle = 11
+		ApplyParagraphStyle = 11,
+		SaveAsDocument = 12
 	}
 	public class CommandManager {
 		public CommandManager(string workDirectory) {
@@ -69,6 +70,7 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 				case CommandType.ChangeSectionProperties: return new ChangeSectionFormattingCommand(parameters);
 				case CommandType.ApplyCharacterStyle: return new ApplyCharacterStyleCommand(parameters);
 				case CommandType.ApplyParagraphStyle: return new ApplyParagraphStyleCommand(parameters);
+				case CommandType.SaveAsDocument: return new SaveAsDocumentCommand(parameters);
 			}
 			throw new ArgumentException("Unknown command type: " + type);
 		}

@@ -28,7 +28,7 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 				throw new ArgumentException("The specified file is outside the work directory.");
 			Manager.SwitchDocument(filePath);
 		}
-		private static bool IsInsideDirectory(string path, string directory) {
+		internal static bool IsInsideDirectory(string path, string directory) {
 			// Trailing separators are trimmed and exactly one is appended, so a sibling such as
 			// "C:\Docs2" does not count as inside "C:\Docs"; the prefix test ignores case.
 			string fullDirectory = Path.GetFullPath(directory).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
