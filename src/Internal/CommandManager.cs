@@ -8,9 +8,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Globalization;
-using System.Text;
-using System.Web;
+using DevExpress.Web.Internal;
 using System.Web.Script.Serialization;
 
 namespace DevExpress.Web.ASPxRichEdit.Internal {
@@ -96,43 +94,7 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 			return value;
 		}
 		public static string ToJSON(object value) {
-			StringBuilder builder = new StringBuilder();
-			WriteJSON(builder, value);
-			return builder.ToString();
-		}
-		static void WriteJSON(StringBuilder builder, object value) {
-			if (value == null)
-				builder.Append("null");
-			else if (value is string)
-				builder.Append(HttpUtility.JavaScriptStringEncode((string)value, true));
-			else if (value is bool)
-				builder.Append((bool)value ? "true" : "false");
-			else if (value is Enum)
-				builder.Append(Convert.ToInt32(value));
-			else if (value is IDictionary) {
-				string separator = string.Empty;
-				builder.Append('{');
-				foreach (DictionaryEntry entry in (IDictionary)value) {
-					builder.Append(separator);
-					WriteJSON(builder, entry.Key.ToString());
-					builder.Append(':');
-					WriteJSON(builder, entry.Value);
-					separator = ",";
-				}
-				builder.Append('}');
-			}
-			else if (value is IEnumerable) {
-				string separator = string.Empty;
-				builder.Append('[');
-				foreach (object item in (IEnumerable)value) {
-					builder.Append(separator);
-					WriteJSON(builder, item);
-					separator = ",";
-				}
-				builder.Append(']');
-			}
-			else
-				builder.Append(Convert.ToString(value, CultureInfo.InvariantCulture));
+			return JsonText.Write(value);
 		}
 	}
 }

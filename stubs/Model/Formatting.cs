@@ -56,14 +56,7 @@ namespace DevExpress.XtraRichEdit.Model {
 	public class CharacterFormattingBase : CharacterFormattingInfo {
 		public CharacterFormattingOptions.Mask UseValue { get; set; }
 	}
-	public class BorderInfo : ModelValue {
-		public BorderLineStyle Style { get; set; }
-		public Color Color { get; set; }
-		public int Width { get; set; }
-		public int Offset { get; set; }
-		public bool Frame { get; set; }
-		public bool Shadow { get; set; }
-	}
+	public class BorderInfo : BorderBase { }
 	public class ParagraphFormattingInfo : ModelValue {
 		public ParagraphFormattingInfo() {
 			LineSpacing = 1;

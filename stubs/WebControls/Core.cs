@@ -261,7 +261,7 @@ namespace DevExpress.Web.Internal {
 	}
 
 	// Writes null, strings, booleans, numbers, enums (as numbers), dates, dictionaries and lists as JSON.
-	internal static class JsonText {
+	public static class JsonText {
 		public static string Write(object value) {
 			StringBuilder sb = new StringBuilder();
 			Write(sb, value);
