@@ -59,14 +59,32 @@ namespace RichEdit.Tests {
 			Assert.Equal(false, refused["success"]);
 			Assert.True(File.Exists(Path.Combine(site.Folder, "web.config")));
 		}
+		string UploadDocument(string page, string fileName) {
+			string[] fields = { "__CALLBACKID", Site.EditorId, "__CALLBACKPARAM", "{\"dialog\":\"OpenFileDialog\",\"fileManager\":\"Upload|\"}", "__VIEWSTATE", "" };
+			string answer = site.Host.Post(page, fields, "RichEdit$OpenFileDialog$FileManager", fileName, new byte[] { 65, 66 });
+			return (string)((Hashtable)((Hashtable)CommandManager.FromJSON(answer.Substring(2)))["result"])["error"];
+		}
 		[Fact]
-		public void APageHandlerThatCancelsADeleteKeepsTheFileAndAnswersItsErrorText() {
-			string page = site.AddPage("Guarded.aspx", "<script runat=\"server\">void Refuse(object sender, DevExpress.Web.FileManagerItemDeleteEventArgs e) { e.Cancel = true; e.ErrorText = \"Kept by the page\"; }</script>"
-				+ "<dxre:ASPxRichEdit ID=\"RichEdit\" runat=\"server\" WorkDirectory=\"~/Documents\" OnDocumentSelectorItemDeleting=\"Refuse\" />");
-			File.WriteAllText(Path.Combine(site.Folder, "Documents", "keep.txt"), "keep");
-			Hashtable result = (Hashtable)FileManager(page, "OpenFileDialog", "Delete|keep.txt")["result"];
-			Assert.Equal("Kept by the page", result["error"]);
-			Assert.True(File.Exists(Path.Combine(site.Folder, "Documents", "keep.txt")));
+		public void AnUploadedDocumentLandsInTheWorkDirectory() {
+			Assert.Equal("", UploadDocument("Default.aspx", "uploaded.txt"));
+			Assert.Equal("AB", File.ReadAllText(Path.Combine(site.Folder, "Documents", "uploaded.txt")));
+		}
+		[Fact]
+		public void PageHandlersOfTheDocumentSelectorEventsCanCancelEachCommandWithAnErrorText() {
+			string page = site.AddPage("Guarded.aspx", "<script runat=\"server\">void Refuse(object sender, DevExpress.Web.FileManagerActionEventArgsBase e) { e.Cancel = true; e.ErrorText = \"Refused \" + e.GetType().Name; }</script>"
+				+ "<dxre:ASPxRichEdit ID=\"RichEdit\" runat=\"server\" WorkDirectory=\"~/Documents\" OnDocumentSelectorItemDeleting=\"Refuse\" OnDocumentSelectorFolderCreating=\"Refuse\""
+				+ " OnDocumentSelectorItemMoving=\"Refuse\" OnDocumentSelectorItemRenaming=\"Refuse\" OnDocumentSelectorFileUploading=\"Refuse\" />");
+			string documents = Path.Combine(site.Folder, "Documents");
+			File.WriteAllText(Path.Combine(documents, "keep.txt"), "keep");
+			Directory.CreateDirectory(Path.Combine(documents, "Kept"));
+			Assert.Equal("Refused FileManagerItemDeleteEventArgs", ((Hashtable)FileManager(page, "OpenFileDialog", "Delete|keep.txt")["result"])["error"]);
+			Assert.Equal("Refused FileManagerFolderCreateEventArgs", ((Hashtable)FileManager(page, "OpenFileDialog", "Create||New")["result"])["error"]);
+			Assert.Equal("Refused FileManagerItemMoveEventArgs", ((Hashtable)FileManager(page, "OpenFileDialog", "Move|keep.txt|Kept")["result"])["error"]);
+			Assert.Equal("Refused FileManagerItemRenameEventArgs", ((Hashtable)FileManager(page, "OpenFileDialog", "Rename|keep.txt|other.txt")["result"])["error"]);
+			Assert.Equal("Refused FileManagerFileUploadEventArgs", UploadDocument(page, "refused.txt"));
+			Assert.True(File.Exists(Path.Combine(documents, "keep.txt")));
+			Assert.False(Directory.Exists(Path.Combine(documents, "New")));
+			Assert.False(File.Exists(Path.Combine(documents, "refused.txt")));
 		}
 		[Fact]
 		public void AnUploadedImageGoesIntoTheImageCacheAndAnotherFileIsRefused() {
