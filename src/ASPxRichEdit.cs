@@ -176,7 +176,7 @@ namespace DevExpress.Web.ASPxRichEdit {
 			AddItems(common, new RERNewCommand(), new REROpenCommand(), new RERSaveCommand(), new RERSaveAsCommand(), new RERPrintCommand());
 			RibbonGroup font = new RibbonGroup(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.GroupFont));
 			AddItems(font, new RERFontSuperscriptCommand(RibbonItemSize.Small), new RERFontSubscriptCommand(RibbonItemSize.Small), new RERFontColorCommand(RibbonItemSize.Small),
-				new RERFontBackColorCommand(), new RERClearFormattingCommand(RibbonItemSize.Small));
+				new RERFontBackColorCommand { Size = RibbonItemSize.Small }, new RERClearFormattingCommand(RibbonItemSize.Small));
 			RibbonGroup paragraph = new RibbonGroup(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.GroupParagraph));
 			AddItems(paragraph, new RERDecreaseIndentCommand(RibbonItemSize.Small), new RERIncreaseIndentCommand(RibbonItemSize.Small),
 				new RERAlignLeftCommand(RibbonItemSize.Small), new RERAlignCenterCommand(RibbonItemSize.Small), new RERAlignRightCommand(RibbonItemSize.Small),
