@@ -9,6 +9,7 @@ SITE="$(pwd)/example"
 PORT="${PORT:-8080}"
 FASTCGI_PORT="${FASTCGI_PORT:-9000}"
 RUN="$(mktemp -d)"
+chmod 755 "$RUN"
 cat > "$RUN/nginx.conf" <<CONF
 daemon off;
 pid $RUN/nginx.pid;
