@@ -4,6 +4,9 @@ using System.IO;
 using DevExpress.Web.ASPxRichEdit.Internal;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.Model;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+using W = DocumentFormat.OpenXml.Wordprocessing;
 using Xunit;
 
 namespace RichEdit.Tests {
@@ -143,15 +146,53 @@ namespace RichEdit.Tests {
 			Assert.Equal("\r", ChunkText(result));
 			Assert.Single((ArrayList)((Hashtable)((ArrayList)result["chunks"])[0])["paragraphs"]);
 		}
+		const string WordNamespace = "xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\"";
+		/// A .docx as a word processor writes it: styles, run, paragraph and section formatting.
+		static void WriteDocx(string path) {
+			using (WordprocessingDocument document = WordprocessingDocument.Create(path, WordprocessingDocumentType.Document)) {
+				MainDocumentPart main = document.AddMainDocumentPart();
+				main.AddNewPart<StyleDefinitionsPart>().Styles = new W.Styles("<w:styles " + WordNamespace + ">"
+					+ "<w:style w:type=\"paragraph\" w:default=\"1\" w:styleId=\"Normal\"><w:name w:val=\"Normal\"/></w:style>"
+					+ "<w:style w:type=\"paragraph\" w:styleId=\"Heading1\"><w:name w:val=\"heading 1\"/><w:pPr><w:jc w:val=\"center\"/></w:pPr></w:style>"
+					+ "<w:style w:type=\"character\" w:styleId=\"Strong\"><w:name w:val=\"Strong\"/><w:rPr><w:b/></w:rPr></w:style></w:styles>");
+				main.Document = new W.Document("<w:document " + WordNamespace + "><w:body>"
+					+ "<w:p><w:pPr><w:pStyle w:val=\"Heading1\"/><w:pBdr><w:top w:val=\"double\" w:sz=\"4\" w:color=\"0000FF\"/></w:pBdr>"
+					+ "<w:spacing w:line=\"360\" w:lineRule=\"auto\"/><w:ind w:left=\"720\" w:hanging=\"360\"/><w:jc w:val=\"center\"/></w:pPr>"
+					+ "<w:r><w:rPr><w:rStyle w:val=\"Strong\"/><w:b/><w:color w:val=\"FF0000\"/><w:sz w:val=\"32\"/></w:rPr><w:t>Bold</w:t></w:r>"
+					+ "<w:r><w:t xml:space=\"preserve\"> plain</w:t></w:r></w:p><w:p><w:r><w:t>Second</w:t></w:r></w:p>"
+					+ "<w:sectPr><w:pgSz w:w=\"15840\" w:h=\"12240\" w:orient=\"landscape\"/><w:pgMar w:top=\"1440\" w:right=\"1440\" w:bottom=\"1440\" w:left=\"2880\" w:header=\"720\" w:footer=\"720\" w:gutter=\"0\"/></w:sectPr>"
+					+ "</w:body></w:document>");
+			}
+		}
+		static void AssertDocxFormatting(DocumentModel model) {
+			Assert.Equal(new[] { "Normal", "heading 1" }, model.ParagraphStyles.ConvertAll(s => s.StyleName));
+			Paragraph first = model.MainPieceTable.Paragraphs[0];
+			Assert.Equal(1, first.ParagraphStyleIndex);
+			Assert.Equal(new object[] { ParagraphAlignment.Center, 150, ParagraphFirstLineIndent.Hanging, 75, ParagraphLineSpacing.Sesquialteral, BorderLineStyle.Double, 0xFF },
+				new object[] { first.Alignment, first.LeftIndent, first.FirstLineIndentType, first.FirstLineIndent, first.LineSpacingType, first.TopBorder.Style, first.TopBorder.Color.ToArgb() & 0xFFFFFF });
+			CharacterFormattingBase bold = first.Runs[0].CharacterProperties.Info;
+			Assert.Equal(model.CharacterStyles.GetStyleIndexByName("Strong"), first.Runs[0].CharacterStyleIndex);
+			Assert.True(bold.FontBold && model.CharacterStyles[first.Runs[0].CharacterStyleIndex].CharacterProperties.Info.FontBold);
+			Assert.Equal(new object[] { 32, 0xFF0000, CharacterFormattingOptions.Mask.UseFontBold | CharacterFormattingOptions.Mask.UseForeColor | CharacterFormattingOptions.Mask.UseFontSize },
+				new object[] { bold.DoubleFontSize, bold.ForeColor.ToArgb() & 0xFFFFFF, bold.UseValue });
+			Assert.Equal(CharacterFormattingOptions.Mask.UseNone, first.Runs[1].CharacterProperties.Info.UseValue);
+			Section section = model.Sections[0];
+			Assert.True(section.Page.Landscape);
+			Assert.Equal(new[] { 3300, 2550, 600, 300 }, new[] { section.Page.Width, section.Page.Height, section.Margins.Left, section.Margins.Right });
+		}
 		[Fact]
-		public void OpenDocumentAnswersTheTextOfATxtAndADocx() {
+		public void OpenDocumentAnswersATxtAndADocxWhoseFormattingAndStylesSaveKeeps() {
 			File.WriteAllText(Path.Combine(workDirectory, "a.txt"), "First\nSecond\n");
 			Assert.Equal("First\rSecond\r", ChunkText(Result(Open("a.txt"), 0)));
-			var server = new ASPxInternalRichEditDocumentServer();
-			server.Model.DocumentModel.SetParagraphs(new[] { "Word", "document" });
 			Directory.CreateDirectory(Path.Combine(workDirectory, "sub"));
-			server.SaveDocument(Path.Combine(workDirectory, "sub", "b.docx"), DocumentFormat.OpenXml);
-			Assert.Equal("Word\rdocument\r", ChunkText(Result(Open("sub\\\\b.docx"), 0)));
+			WriteDocx(Path.Combine(workDirectory, "sub", "b.docx"));
+			Hashtable answer = Open("sub\\\\b.docx");
+			Assert.Equal("Bold plain\rSecond\r", ChunkText(Result(answer, 0)));
+			AssertDocxFormatting(Model(answer));
+			Run((string)answer["sid"], Command(CommandType.ApplyParagraphStyle, 2, 1, "{\"state\":[[11,1,\"heading 1\"]]}"), Command(CommandType.SaveDocument, 3, 0, "{}"));
+			DocumentModel reopened = Model(Open("sub\\\\b.docx"));
+			AssertDocxFormatting(reopened);
+			Assert.Equal(1, reopened.MainPieceTable.Paragraphs[1].ParagraphStyleIndex);
 		}
 		[Fact]
 		public void OpenDocumentRefusesAPathOutsideTheWorkDirectory() {

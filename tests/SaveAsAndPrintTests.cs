@@ -42,6 +42,8 @@ namespace RichEdit.Tests {
 			string refused = site.Callback("Default.aspx", "{\"sid\":\"" + sid + "\",\"commands\":[" + SaveAs("..\\\\..", "escaped", ".txt") + "]}");
 			Assert.Contains("outside the work directory", refused);
 			Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(site.Folder), "escaped.txt")));
+			Assert.Contains("The 'Rtf' document format is not supported.", site.Callback("Default.aspx", "{\"sid\":\"" + sid + "\",\"commands\":[" + SaveAs("\\\\", "odd", ".rtf") + "]}"));
+			Assert.False(File.Exists(Path.Combine(documents, "odd.rtf")));
 		}
 		[Fact]
 		public void DownloadAnswersTheDocumentAsAnAttachmentOfTheType() {
@@ -49,6 +51,9 @@ namespace RichEdit.Tests {
 			string answer = site.Host.GetWithHeaders("Default.aspx", Query(Open("notes.txt")) + "&" + HttpUtility.UrlEncode(Site.EditorId + "$Download") + "=.txt");
 			Assert.Contains("Content-Disposition: attachment; filename=\"notes.txt\"", answer);
 			Assert.EndsWith("\n\nLine one\r\nLine two", answer);
+			string html = site.Host.GetWithHeaders("Default.aspx", Query(Open("notes.txt")) + "&" + HttpUtility.UrlEncode(Site.EditorId + "$Download") + "=.html");
+			Assert.Contains("Content-Disposition: attachment; filename=\"notes.html\"", html);
+			Assert.Contains(">Line two</span></p>", html);
 		}
 		[Fact]
 		public void PrintAnswersTheFormattedDocumentAsHtml() {

@@ -7,6 +7,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using DevExpress.Office;
 using DevExpress.Office.Model;
 
@@ -53,9 +54,11 @@ namespace DevExpress.XtraRichEdit.Model {
 		}
 		/// Replaces the content with one plain paragraph per text, all in one new section.
 		public void SetParagraphs(IEnumerable<string> texts) {
+			SetParagraphs(texts.Select(text => new Paragraph(MainPieceTable, text)).ToList());
+		}
+		public void SetParagraphs(List<Paragraph> paragraphs) {
 			MainPieceTable.Paragraphs.Clear();
-			foreach (string text in texts)
-				MainPieceTable.Paragraphs.Add(new Paragraph(MainPieceTable, text));
+			MainPieceTable.Paragraphs.AddRange(paragraphs);
 			Sections.Clear();
 			Sections.Add(new Section(this, 0, MainPieceTable.Paragraphs.Count - 1));
 		}

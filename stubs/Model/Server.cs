@@ -1,17 +1,15 @@
 // Stand-in for the outside document server library: it creates the document model through
-// overridable factories, opens and saves plain text (.txt) and Office Open XML (.docx, paragraph
-// text only, through the DocumentFormat.OpenXml package) and refuses every other format. It also
-// holds the image caches: the persistent one is shared by the whole application.
+// overridable factories, opens and saves plain text (.txt) and Office Open XML (.docx, see
+// OpenXml.cs), saves HTML (.html, the print export) and refuses every other format before a file
+// is written. It also holds the image caches: the persistent one is shared by the whole application.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
 using DevExpress.Office.Model;
+using DevExpress.XtraRichEdit.Export.Html;
 using DevExpress.XtraRichEdit.Model;
-using DocumentFormat.OpenXml.Packaging;
-using OpenXml = DocumentFormat.OpenXml;
-using W = DocumentFormat.OpenXml.Wordprocessing;
 
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("DevExpress.Web.ASPxRichEdit.v14.2")]
 
@@ -103,34 +101,35 @@ namespace DevExpress.XtraRichEdit.Internal {
 					paragraphs.RemoveAt(paragraphs.Count - 1);
 			}
 			else if (format == DocumentFormat.OpenXml) {
-				using (WordprocessingDocument document = WordprocessingDocument.Open(stream, false))
-					paragraphs = document.MainDocumentPart.Document.Body.Elements<W.Paragraph>().Select(p => p.InnerText).ToList();
-				if (paragraphs.Count == 0)
-					paragraphs.Add(string.Empty);
+				new OpenXmlDocumentFormat(Model.DocumentModel).Load(stream);
+				return;
 			}
 			else
 				throw FormatNotSupported(format);
 			Model.DocumentModel.SetParagraphs(paragraphs);
 		}
+		/// The document is written whole before the file is created, so a refused format leaves no file.
 		public void SaveDocument(string fileName, DocumentFormat format) {
-			using (FileStream stream = new FileStream(fileName, FileMode.Create, FileAccess.ReadWrite))
+			using (MemoryStream stream = new MemoryStream()) {
 				SaveDocument(stream, format);
+				File.WriteAllBytes(fileName, stream.ToArray());
+			}
 		}
 		public void SaveDocument(Stream stream, DocumentFormat format) {
-			IEnumerable<string> paragraphs = Model.DocumentModel.MainPieceTable.Paragraphs.Select(p => p.Text);
-			if (format == DocumentFormat.PlainText) {
-				byte[] bytes = new UTF8Encoding(false).GetBytes(string.Join("\r\n", paragraphs));
-				stream.Write(bytes, 0, bytes.Length);
+			DocumentModel documentModel = Model.DocumentModel;
+			string text;
+			if (format == DocumentFormat.OpenXml) {
+				new OpenXmlDocumentFormat(documentModel).Save(stream);
+				return;
 			}
-			else if (format == DocumentFormat.OpenXml) {
-				using (WordprocessingDocument document = WordprocessingDocument.Create(stream, OpenXml.WordprocessingDocumentType.Document)) {
-					MainDocumentPart part = document.AddMainDocumentPart();
-					part.Document = new W.Document(new W.Body(paragraphs.Select(text =>
-						new W.Paragraph(new W.Run(new W.Text(text) { Space = OpenXml.SpaceProcessingModeValues.Preserve })))));
-				}
-			}
+			else if (format == DocumentFormat.PlainText)
+				text = string.Join("\r\n", documentModel.MainPieceTable.Paragraphs.Select(p => p.Text));
+			else if (format == DocumentFormat.Html)
+				text = new HtmlExporter(documentModel).Export();
 			else
 				throw FormatNotSupported(format);
+			byte[] bytes = new UTF8Encoding(false).GetBytes(text);
+			stream.Write(bytes, 0, bytes.Length);
 		}
 	}
 }
