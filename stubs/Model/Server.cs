@@ -117,12 +117,12 @@ namespace DevExpress.XtraRichEdit.Internal {
 		}
 		public void SaveDocument(Stream stream, DocumentFormat format) {
 			DocumentModel documentModel = Model.DocumentModel;
-			string text;
 			if (format == DocumentFormat.OpenXml) {
 				new OpenXmlDocumentFormat(documentModel).Save(stream);
 				return;
 			}
-			else if (format == DocumentFormat.PlainText)
+			string text;
+			if (format == DocumentFormat.PlainText)
 				text = string.Join("\r\n", documentModel.MainPieceTable.Paragraphs.Select(p => p.Text));
 			else if (format == DocumentFormat.Html)
 				text = new HtmlExporter(documentModel).Export();
