@@ -90,14 +90,20 @@ namespace RichEdit.Tests {
 			Assert.Equal(BorderLineStyle.None, paragraphs[2].TopBorder.Style);
 		}
 		[Fact]
-		public void ChangeSectionPropertiesTurnsThePageAndSetsAMarginInTwips() {
-			string sid = NewSession("Text");
-			Run(sid, Change(CommandType.ChangeSectionProperties, 2, 1, JSONSectionProperty.Landscape, "[0,1,true]"),
-				Change(CommandType.ChangeSectionProperties, 3, 2, JSONSectionProperty.MarginBottom, "[0,1,720]"));
-			Section section = Model(sid).Sections[0];
+		public void ChangeSectionPropertiesTurnsThePageAndSetsAMarginInTwipsOnEachSectionOfTheRange() {
+			string sid = NewSession("One\nTwo");
+			DocumentModel model = Model(sid);
+			model.Sections.Clear();
+			model.Sections.Add(new Section(model, 0, 0));
+			model.Sections.Add(new Section(model, 1, 1));
+			Run(sid, Change(CommandType.ChangeSectionProperties, 2, 1, JSONSectionProperty.Landscape, "[0,4,true]"),
+				Change(CommandType.ChangeSectionProperties, 3, 2, JSONSectionProperty.MarginBottom, "[2,3,720]"));
+			Section section = model.Sections[0];
 			Assert.True(section.Page.Landscape);
+			Assert.False(model.Sections[1].Page.Landscape);
 			Assert.Equal(3300, section.Page.Width);
 			Assert.Equal(150, section.Margins.Bottom);
+			Assert.Equal(150, model.Sections[1].Margins.Bottom);
 			Hashtable properties = (Hashtable)Result(Run(sid, Command(CommandType.Sections, 4, 0, "{}")), 0)["sectionPropertiesCache"];
 			Assert.Equal(720, ((Hashtable)properties["0"])["3"]);
 		}

@@ -27,6 +27,8 @@ namespace DevExpress.Web.ASPxRichEdit.Export
             BorderBaseExporter.FromHashtable((Hashtable)source["3"], info.BottomBorder);
             BorderBaseExporter.FromHashtable((Hashtable)source["4"], info.InsideHorizontalBorder);
             BorderBaseExporter.FromHashtable((Hashtable)source["5"], info.InsideVerticalBorder);
+            BorderBaseExporter.FromHashtable((Hashtable)source["6"], info.TopLeftDiagonalBorder);
+            BorderBaseExporter.FromHashtable((Hashtable)source["7"], info.TopRightDiagonalBorder);
         }
     }
 }

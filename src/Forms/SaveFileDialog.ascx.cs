@@ -31,7 +31,7 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
 			btnSaveFile.Text = ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.SaveAsButton);
 			btnSaveFileCancel.Text = ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.CancelButton);
 			btnDownload.Text = ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.DownloadButton);
-			dxHiddenField.Add("RequiredFieldError", "RequiredFieldError"); 
+			dxHiddenField.Add("RequiredFieldError", ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.RequiredFieldError));
 		}
 	}
 }

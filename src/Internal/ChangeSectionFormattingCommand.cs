@@ -52,12 +52,12 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 		public override void Modify(int start, int length, object newValue, bool newUse) {
 			DocumentModel documentModel = PieceTable.DocumentModel;
 			SectionIndex sectionIndexStart = documentModel.FindSectionIndex(new DocumentLogPosition(start));
-			SectionIndex sectionIndexEnd = documentModel.FindSectionIndex(new DocumentLogPosition(start + length));
+			SectionIndex sectionIndexEnd = documentModel.FindSectionIndex(new DocumentLogPosition(start + length - 1));
 			do {
 				Section section = documentModel.Sections[sectionIndexStart];
 				ModifySectionCore(section, sectionIndexStart, newValue);
 				sectionIndexStart++;
-			} while (sectionIndexStart < sectionIndexEnd && sectionIndexStart < SectionIndex.MaxValue);
+			} while (sectionIndexStart <= sectionIndexEnd && sectionIndexStart < SectionIndex.MaxValue);
 		}
 		public virtual void ModifySectionCore(Section section, SectionIndex index, object newValue) {
 			SectionPropertyModifier<T> modifier = CreateModifier(GetNewValue(newValue));

@@ -46,6 +46,8 @@ namespace DevExpress.XtraRichEdit.Model {
 		public static SectionIndex operator ++(SectionIndex index) { return new SectionIndex(index.value + 1); }
 		public static bool operator <(SectionIndex a, SectionIndex b) { return a.value < b.value; }
 		public static bool operator >(SectionIndex a, SectionIndex b) { return a.value > b.value; }
+		public static bool operator <=(SectionIndex a, SectionIndex b) { return a.value <= b.value; }
+		public static bool operator >=(SectionIndex a, SectionIndex b) { return a.value >= b.value; }
 	}
 	/// Formatting values compare by their public settable properties and copy shallowly.
 	public abstract class ModelValue {
