@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="OpenFileDialog.ASCX.cs" Inherits="DevExpress.Web.ASPxRichEdit.Forms.OpenFileDialog" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="OpenFileDialog.ascx.cs" Inherits="DevExpress.Web.ASPxRichEdit.Forms.OpenFileDialog" %>
 <%@ Register Assembly="DevExpress.Web.v14.2" Namespace="DevExpress.Web" TagPrefix="dx" %>
 <%@ Register Assembly="DevExpress.Web.ASPxRichEdit.v14.2" Namespace="DevExpress.Web.ASPxRichEdit" TagPrefix="dxre" %>
 
