@@ -39,8 +39,8 @@ namespace DevExpress.Web.ASPxRichEdit.Export
             info.BackColor = Color.FromArgb((int)source["10"]);
             info.FontBold = (bool)source["2"];
             info.FontItalic = (bool)source["3"];
-            info.FontName = fontInfoCache.GetItem((int)source[0.ToString()]).Name;
-            info.DoubleFontSize = (int)(Convert.ToDouble(source[1.ToString()]) * 2.0f);
+            info.FontName = fontInfoCache.GetItem((int)source["0"]).Name;
+            info.DoubleFontSize = (int)(Convert.ToDouble(source["1"]) * 2.0f);
             info.FontStrikeoutType = (StrikeoutType)source["4"];
             info.FontUnderlineType = (UnderlineType)source["5"];
             info.ForeColor = Color.FromArgb((int)source["9"]);

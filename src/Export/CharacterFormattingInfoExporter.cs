@@ -34,8 +34,8 @@ namespace DevExpress.Web.ASPxRichEdit.Export
 
         public override void RestoreInfo(Hashtable source, CharacterFormattingInfo info)
         {
-            info.FontName = fontInfoCache.GetItem((int)source[0.ToString()]).Name;
-            info.DoubleFontSize = (int)(Convert.ToDouble(source[1.ToString()]) * 2.0f);
+            info.FontName = fontInfoCache.GetItem((int)source["0"]).Name;
+            info.DoubleFontSize = (int)(Convert.ToDouble(source["1"]) * 2.0f);
             info.FontBold = (bool)source["2"];
             info.FontItalic = (bool)source["3"];
             info.FontStrikeoutType = (StrikeoutType)source["4"];
