@@ -151,13 +151,13 @@ namespace DevExpress.Web.ASPxRichEdit.Internal {
 		public ParagraphPropertiesWidowOrphanControl(PieceTable pieceTable) : base(pieceTable) { }
 		public override ParagraphFormattingOptions.Mask Mask { get { return ParagraphFormattingOptions.Mask.UseWidowOrphanControl; } }
 		protected override ParagraphPropertyModifier<bool> CreateModifier(bool newValue) {
-			return new ParagraphWidowOrphaControlModifier(newValue);
+			return new ParagraphWidowOrphanControlModifier(newValue);
 		}
 	}
 	#endregion
-	#region ParagraphWidowOrphaControlModifier
-	public class ParagraphWidowOrphaControlModifier : ParagraphPropertyModifier<bool> {
-		public ParagraphWidowOrphaControlModifier(bool widowOrphanControl)
+	#region ParagraphWidowOrphanControlModifier
+	public class ParagraphWidowOrphanControlModifier : ParagraphPropertyModifier<bool> {
+		public ParagraphWidowOrphanControlModifier(bool widowOrphanControl)
 			: base(widowOrphanControl) {
 		}
 		public override bool GetParagraphPropertyValue(Paragraph paragraph) {
