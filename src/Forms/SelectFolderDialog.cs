@@ -47,38 +47,38 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
 			get {return (System.Web.Profile.DefaultProfile)this.Context.Profile;}
 		}		protected System.Web.HttpApplication ApplicationInstance {
 			get {return this.Context.ApplicationInstance;}
-		}		private void __BuildControl__control3(FileManagerClientSideEvents __ctrl) {
+		}		private void __BuildControlFileManagerClientSideEvents(FileManagerClientSideEvents __ctrl) {
 			__ctrl.SelectedFileOpened = "function(s, e) { aspxRESelectFolderForm_FolderSelected(); }";
 		}
-		private void __BuildControl__control5(FileManagerFolderContainerStyle __ctrl) {
+		private void __BuildControlFolderContainerStyle(FileManagerFolderContainerStyle __ctrl) {
 			__ctrl.Width = new System.Web.UI.WebControls.Unit(250d, System.Web.UI.WebControls.UnitType.Pixel);
 		}
-		private void __BuildControl__control7(DevExpress.Web.Margins __ctrl) {
+		private void __BuildControlFileMargins(DevExpress.Web.Margins __ctrl) {
 			__ctrl.Margin = new System.Web.UI.WebControls.Unit(1d, System.Web.UI.WebControls.UnitType.Pixel);
 		}
-		private void __BuildControl__control6(FileManagerFileStyle __ctrl) {
-			 this.__BuildControl__control7(__ctrl.Margins);
+		private void __BuildControlFileStyle(FileManagerFileStyle __ctrl) {
+			 this.__BuildControlFileMargins(__ctrl.Margins);
 		}
-		private void __BuildControl__control4(FileManagerStyles __ctrl) {
-			 this.__BuildControl__control5(__ctrl.FolderContainer);
-			 this.__BuildControl__control6(__ctrl.File);
+		private void __BuildControlFileManagerStyles(FileManagerStyles __ctrl) {
+			 this.__BuildControlFolderContainerStyle(__ctrl.FolderContainer);
+			 this.__BuildControlFileStyle(__ctrl.File);
 		}
 		private DevExpress.Web.ASPxRichEdit.RichEditFolderManager __BuildControlFileManager() {
 			DevExpress.Web.ASPxRichEdit.RichEditFolderManager __ctrl;
 			__ctrl = new DevExpress.Web.ASPxRichEdit.RichEditFolderManager();
 			this.FileManager = __ctrl;
 			__ctrl.ApplyStyleSheetSkin(Page);
-			((ASPxWebControl)(__ctrl)).ApplyStyleSheetThemeInternal();			
+			__ctrl.ApplyStyleSheetThemeInternal();			
 			__ctrl.ID = "FileManager";
 			__ctrl.Height = new System.Web.UI.WebControls.Unit(500d, System.Web.UI.WebControls.UnitType.Pixel);
 			__ctrl.Width = new System.Web.UI.WebControls.Unit(800d, System.Web.UI.WebControls.UnitType.Pixel);
 			__ctrl.ClientInstanceName = "FileManager";
 			__ctrl.Border.BorderStyle = System.Web.UI.WebControls.BorderStyle.None;
-			this.__BuildControl__control3(__ctrl.ClientSideEvents);
-			this.__BuildControl__control4(__ctrl.Styles);
+			this.__BuildControlFileManagerClientSideEvents(__ctrl.ClientSideEvents);
+			this.__BuildControlFileManagerStyles(__ctrl.Styles);
 			return __ctrl;
 		}
-		private void __BuildControl__control8(ButtonClientSideEvents __ctrl) {
+		private void __BuildControlSelectButtonClientSideEvents(ButtonClientSideEvents __ctrl) {
 			__ctrl.Click = "function(s, e) { aspxRESelectFolderForm_FolderSelected(); }";
 		}
 		private ASPxButton __BuildControlSelectButton() {
@@ -86,17 +86,17 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
 			__ctrl = new ASPxButton();
 			this.SelectButton = __ctrl;
 			__ctrl.ApplyStyleSheetSkin(Page);
-			((ASPxWebControl)(__ctrl)).ApplyStyleSheetThemeInternal();			
+			__ctrl.ApplyStyleSheetThemeInternal();			
 			__ctrl.ID = "SelectButton";
 			__ctrl.AutoPostBack = false;
 			__ctrl.CssClass = "dxreDlgFooterBtn";
 			__ctrl.CausesValidation = false;
 			__ctrl.ClientEnabled = true;
 			__ctrl.ClientInstanceName = "dxreSelectFolderForm_SelectButton";
-			this.__BuildControl__control8(__ctrl.ClientSideEvents);
+			this.__BuildControlSelectButtonClientSideEvents(__ctrl.ClientSideEvents);
 			return __ctrl;
 		}
-		private void __BuildControl__control9(ButtonClientSideEvents __ctrl) {
+		private void __BuildControlCancelButtonClientSideEvents(ButtonClientSideEvents __ctrl) {
 			__ctrl.Click = "function(s, e) { aspxRESelectFolderForm_Canceled(); }";
 		}
 		private ASPxButton __BuildControlCancelButton() {
@@ -104,12 +104,12 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
 			__ctrl = new ASPxButton();
 			this.CancelButton = __ctrl;
 			__ctrl.ApplyStyleSheetSkin(Page);
-			((ASPxWebControl)(__ctrl)).ApplyStyleSheetThemeInternal();			
+			__ctrl.ApplyStyleSheetThemeInternal();			
 			__ctrl.ID = "CancelButton";
 			__ctrl.AutoPostBack = false;
 			__ctrl.CssClass = "dxreDlgFooterBtn";
 			__ctrl.CausesValidation = false;
-			this.__BuildControl__control9(__ctrl.ClientSideEvents);
+			this.__BuildControlCancelButtonClientSideEvents(__ctrl.ClientSideEvents);
 			return __ctrl;
 		}
 		private DevExpress.Web.PanelContent __BuildControlPanelContent1() {
@@ -119,12 +119,9 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
 			__ctrl.ApplyStyleSheetSkin(Page);
 			__ctrl.ID = "PanelContent1";
 			System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
-			DevExpress.Web.ASPxRichEdit.RichEditFolderManager __ctrl13 = this.__BuildControlFileManager();
-			__parser.AddParsedSubObject(__ctrl13);
-			ASPxButton __ctrl14 = this.__BuildControlSelectButton();
-			__parser.AddParsedSubObject(__ctrl14);
-			ASPxButton __ctrl15 = this.__BuildControlCancelButton();
-			__parser.AddParsedSubObject(__ctrl15);
+			__parser.AddParsedSubObject(this.__BuildControlFileManager());
+			__parser.AddParsedSubObject(this.__BuildControlSelectButton());
+			__parser.AddParsedSubObject(this.__BuildControlCancelButton());
 			__ctrl.SetRenderMethodDelegate(new RenderMethod(this.__RenderPanelContent1));
 			return __ctrl;
 		}		private void __RenderPanelContent1(HtmlTextWriter __w, Control parameterContainer) {
@@ -140,20 +137,19 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
 	parameterContainer.Controls[2].RenderControl(__w);
 	__w.Write("\r\n                    </td>\r\n                </tr>\r\n            </table>\r\n        ");
 }
-		private void __BuildControl__control2(DevExpress.Web.PanelCollection __ctrl) {
-			DevExpress.Web.PanelContent __ctrl11 = this.__BuildControlPanelContent1();
-			__ctrl.Add(__ctrl11);
+		private void __BuildControlMainPanelCollection(DevExpress.Web.PanelCollection __ctrl) {
+			__ctrl.Add(this.__BuildControlPanelContent1());
 		}
 		private DevExpress.Web.ASPxPanel __BuildControlMainPanel() {
 			DevExpress.Web.ASPxPanel __ctrl;
 			__ctrl = new DevExpress.Web.ASPxPanel();
 			this.MainPanel = __ctrl;
 			__ctrl.ApplyStyleSheetSkin(Page);
-			((ASPxWebControl)(__ctrl)).ApplyStyleSheetThemeInternal();			
+			__ctrl.ApplyStyleSheetThemeInternal();			
 			__ctrl.ID = "MainPanel";
 			__ctrl.Width = new System.Web.UI.WebControls.Unit(100d, System.Web.UI.WebControls.UnitType.Percentage);
 			__ctrl.DefaultButton = "SelectButton";
-			this.__BuildControl__control2(__ctrl.PanelCollection);
+			this.__BuildControlMainPanelCollection(__ctrl.PanelCollection);
 			return __ctrl;
 		}		private void __BuildControlTree(DevExpress.Web.ASPxRichEdit.Forms.SelectFolderDialog __ctrl) {
 			((System.Web.UI.IParserAccessor)(__ctrl)).AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\r\n<script type=\"text/javascript\" id=\"dxss_SelectFolderDialog\">\r\n    function aspxREC" +
@@ -170,8 +166,7 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
 "ectedItem(comboBoxExtItem);\r\n            }\r\n            _dxTbxFileName.SetText(fileName" +
 ");\r\n        }\r\n    }\r\n    function aspxRESelectFolderForm_Canceled() {\r\n        aspxREC" +
 "losePopup();\r\n    }\r\n</script>\r\n"));
-			DevExpress.Web.ASPxPanel __ctrl16 = this.__BuildControlMainPanel();
-			((System.Web.UI.IParserAccessor)(__ctrl)).AddParsedSubObject(__ctrl16);
+			((System.Web.UI.IParserAccessor)(__ctrl)).AddParsedSubObject(this.__BuildControlMainPanel());
 			((System.Web.UI.IParserAccessor)(__ctrl)).AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n"));
 		}		protected override void FrameworkInitialize() {
 			base.FrameworkInitialize();
