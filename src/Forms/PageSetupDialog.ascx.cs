@@ -11,6 +11,7 @@ using DevExpress.Web.ASPxRichEdit.Internal;
 using DevExpress.Web.ASPxRichEdit.Localization;
 
 using DevExpress.XtraRichEdit;
+using DevExpress.XtraRichEdit.Model;
 
 namespace DevExpress.Web.ASPxRichEdit.Forms {
 	[System.CLSCompliant(false)]
@@ -59,10 +60,10 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
 			}
 			rblOrientation.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Portrait), 0);
 			rblOrientation.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Landscape), 1);
-			cbxSectionStart.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Continuous), 3);
-			cbxSectionStart.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.NewPage), 0);
-			cbxSectionStart.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.EvenPage), 2);
-			cbxSectionStart.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.OddPage), 1);
+			cbxSectionStart.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Continuous), (int)SectionStartType.Continuous);
+			cbxSectionStart.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.NewPage), (int)SectionStartType.NextPage);
+			cbxSectionStart.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.EvenPage), (int)SectionStartType.EvenPage);
+			cbxSectionStart.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.OddPage), (int)SectionStartType.OddPage);
 			cbxApplyTo.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.WholeDocument), 0);
 			cbxApplyTo.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.CurrentSection), 1);
 			cbxApplyTo.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.SelectedSections), 2);

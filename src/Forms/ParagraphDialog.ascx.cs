@@ -5,6 +5,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using DevExpress.Web.ASPxRichEdit.Localization;
 using DevExpress.Web.ASPxRichEdit.Internal;
+using DevExpress.XtraRichEdit.Model;
 
 namespace DevExpress.Web.ASPxRichEdit.Forms {
 	[System.CLSCompliant(false)]
@@ -58,10 +59,10 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
 
 			lblGeneral.Text = ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.General);
 			lblAlign.Text = ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Alignment) + ":";
-			cbxAlign.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Left), 0);
-			cbxAlign.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Right), 1);
-			cbxAlign.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Centered), 2);
-			cbxAlign.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Justified), 3);
+			cbxAlign.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Left), (int)ParagraphAlignment.Left);
+			cbxAlign.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Right), (int)ParagraphAlignment.Right);
+			cbxAlign.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Centered), (int)ParagraphAlignment.Center);
+			cbxAlign.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Justified), (int)ParagraphAlignment.Justify);
 			lblOutlineLevel.Text = ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.OutlineLevel) + ":";
 			cbxOutlineLevel.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.BodyText), 0);
 			for (int i = 1; i <= 9; i++)
@@ -73,21 +74,21 @@ namespace DevExpress.Web.ASPxRichEdit.Forms {
 			lblBy.Text = ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.By) + ":";
 			lblRight.Text = ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Right) + ":";
 
-			cbxSpecial.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.none), 0);
-			cbxSpecial.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.FirstLine), 1);
-			cbxSpecial.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Hanging), 2);
+			cbxSpecial.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.none), (int)ParagraphFirstLineIndent.None);
+			cbxSpecial.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.FirstLine), (int)ParagraphFirstLineIndent.Indented);
+			cbxSpecial.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Hanging), (int)ParagraphFirstLineIndent.Hanging);
 
 			lblSpacing.Text = ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Spacing);
 			lblBefore.Text = ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Before) + ":";
 			lblLineSpacing.Text = ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.LineSpacing) + ":";
 			lblAt.Text = ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.At) + ":";
 			lblAfter.Text = ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.After) + ":";
-			cbxLineSpacing.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Single), 0);
-			cbxLineSpacing.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.spacing_1_5_lines), 1);
-			cbxLineSpacing.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Double), 2);
-			cbxLineSpacing.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Multiple), 3);
-			cbxLineSpacing.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Exactly), 4);
-			cbxLineSpacing.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.AtLeast), 5);
+			cbxLineSpacing.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Single), (int)ParagraphLineSpacing.Single);
+			cbxLineSpacing.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.spacing_1_5_lines), (int)ParagraphLineSpacing.Sesquialteral);
+			cbxLineSpacing.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Double), (int)ParagraphLineSpacing.Double);
+			cbxLineSpacing.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Multiple), (int)ParagraphLineSpacing.Multiple);
+			cbxLineSpacing.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Exactly), (int)ParagraphLineSpacing.Exactly);
+			cbxLineSpacing.Items.Add(ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.AtLeast), (int)ParagraphLineSpacing.AtLeast);
 			chkNoSpace.Text = ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.NoSpace);
 
 			lblPagination.Text = ASPxRichEditLocalizer.GetString(ASPxRichEditStringId.Pagination);
